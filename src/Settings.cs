@@ -44,7 +44,7 @@ public class Settings : MonoBehaviour {
 
 	if (   GUI.Button(new Rect(Screen.width*0.18f,Screen.height*0.0f,Screen.width*0.21f, Screen.height*0.1f), string.Empty,FreeGame))
 	  {
-      
+      ChartboostAndroid.showMoreApps();
 	  }
 
 

@@ -45,7 +45,18 @@ public 	Texture2D Background;
 	
 	void Awake () 
 	{
-     
+     GoogleIAB.purchaseSucceeded=purchaseSucceeded;
+	}
+	
+	// A pack's coins go to the saved balance; a bonus pack arms its multiplier for the next net win.
+	void purchaseSucceeded (string sku)
+	{
+		if (sku=="4xbonus")
+			PlayerPrefs.SetInt("Bonus4x",5);
+		else if (sku=="10xbonus")
+			PlayerPrefs.SetInt("Bonus10x",5);
+		else
+			PlayerPrefs.SetInt("Total",PlayerPrefs.GetInt("Total")+int.Parse(sku.Replace("coins","")));
 	}
 
 	// Update is called once per frame

@@ -923,8 +923,9 @@ public class WheelRotate : MonoBehaviour
                 Sounds.BClick = true;
                 AppLovin.ShowInterstitial();
                 NumarBonus = 0;
-                // This credit is not saved here. It reaches "Total" at the next spin or purchase.
+                // The 100 coins are credited and saved, as the out-of-coins video does.
                 SumaUser += 100;
+                PlayerPrefs.SetInt("Total", SumaUser);
                 
 
             }

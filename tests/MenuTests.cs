@@ -37,6 +37,8 @@ public class MenuTests
 		play.player.Tap(200, 455);
 		Assert.Equal("Settings", play.player.scene);
 		Assert.True(play.Shows("BackGround") && play.Shows("Image0"));
+		play.player.Tap(290, 30);
+		Assert.Contains("chartboost show more apps", play.Printed());
 		play.player.Tap(100, 150);
 		Assert.Equal("Menu", play.player.scene);
 
