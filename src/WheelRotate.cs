@@ -358,14 +358,6 @@ public class WheelRotate : MonoBehaviour
                     transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, transform.eulerAngles.z - .1f);
             }
 
-            // Gems are paid only once the whole-degree angle ends in 6, and ridicaBaniGems makes
-            // sure this happens once per spin.
-            if ((int)transform.eulerAngles.z % 10 == 6 && ridicaBaniGems)
-            {
-                GemsOnWheels();
-                ridicaBaniGems = false;
-            }
-
             // This runs on the first OnGUI pass after the spin time, so the colour fields are paid
             // at whatever angle z has on that pass. It does not wait for the snap to settle.
             if (RidicaBanii)
@@ -456,6 +448,14 @@ public class WheelRotate : MonoBehaviour
                 VerdeMic = 0;
                 AlbastruMic = 0;
                 GalbenMic = 0;
+            }
+
+            // Gems are paid only once the whole-degree angle ends in 6, and ridicaBaniGems makes
+            // sure this happens once per spin.
+            if ((int)transform.eulerAngles.z % 10 == 6 && ridicaBaniGems)
+            {
+                GemsOnWheels();
+                ridicaBaniGems = false;
             }
 
 

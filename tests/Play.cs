@@ -15,6 +15,8 @@ public class Play
 	{
 		this.prefs = PlayerPrefs.path = prefs ?? Path.GetTempFileName();
 		GoogleIAB.paid = false;
+		Input.deviceOrientation = DeviceOrientation.Unknown;
+		Screen.orientation = ScreenOrientation.LandscapeLeft;
 		System.Console.SetOut(printed);
 		player = new Player();
 		player.Wait(0.1f);
