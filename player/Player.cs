@@ -93,9 +93,9 @@ public class Player
 			Add<Sounds>(new GameObject());
 			Add<DeviceScreen>(new GameObject());
 		}
-		foreach (var behaviour in behaviours.ToList())
+		foreach (var behaviour in behaviours)
 			Call(behaviour, "Awake");
-		foreach (var behaviour in behaviours.ToList())
+		foreach (var behaviour in behaviours)
 			Call(behaviour, "Start");
 	}
 
