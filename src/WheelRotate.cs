@@ -202,8 +202,8 @@ public class WheelRotate : MonoBehaviour
         {
 
             // Spin repeats the bet saved by the last round-button spin. The repeated stake must be
-            // above 0 and strictly below the balance. It is taken from SumaUser in one go, and the
-            // balance is then saved.
+            // above 0 and strictly below the balance. Chips already on the table go back to the
+            // balance, the stake is taken from SumaUser in one go, and the balance is then saved.
             if (GUI.Button(new Rect(X * 570, Y * 560, X * 170, Y * 60), string.Empty, Spin) && !Rotire)
             {
 
@@ -212,6 +212,8 @@ public class WheelRotate : MonoBehaviour
                     + PurpleGemAgain + GreenGemAgain + BrownGemAgain + BlueGemAgain + WhiteGemAgain + RedGemAgain + YellowGemAgain > 0 && NegruMareAgain + RosuMareAgain + GalbenMicAgain + RosuMicAgain + AlbastruMicAgain + VerdeMicAgain +
                     PurpleGemAgain + GreenGemAgain + BrownGemAgain + BlueGemAgain + WhiteGemAgain + RedGemAgain + YellowGemAgain < SumaUser)
                 {
+                    SumaUser += NegruMare + RosuMare + GalbenMic + RosuMic + AlbastruMic + VerdeMic
+                    + PurpleGem + GreenGem + BrownGem + BlueGem + WhiteGem + RedGem + YellowGem;
                     NegruMare = NegruMareAgain;
                     RosuMare = RosuMareAgain;
                     GalbenMic = GalbenMicAgain;
@@ -358,9 +360,9 @@ public class WheelRotate : MonoBehaviour
                     transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, transform.eulerAngles.z - .1f);
             }
 
-            // This runs on the first OnGUI pass after the spin time, so the colour fields are paid
-            // at whatever angle z has on that pass. It does not wait for the snap to settle.
-            if (RidicaBanii)
+            // This runs once the snap has settled on an angle ending in 6, so the colour fields are
+            // paid at the angle the wheel shows.
+            if (RidicaBanii && (int)transform.eulerAngles.z % 10 == 6)
             {
                 // The big fields split the wheel: 106–276 pays NegruMare and every other angle
                 // pays RosuMare, each at 2×.
@@ -418,12 +420,6 @@ public class WheelRotate : MonoBehaviour
 				castig -= NegruMare + RosuMare + GalbenMic + RosuMic + AlbastruMic + VerdeMic
                     + PurpleGem + GreenGem + BrownGem + BlueGem + WhiteGem + RedGem + YellowGem;
 				
-				if(castig >=0)
-					WinAndLose.clip = Win;
-				else
-					WinAndLose.clip = Lose;
-
-                WinAndLose.Play();
                 // A bonus counter at 5 multiplies only a net win. For example, a net castig of 20
                 // adds 80 more coins and shows 80. Each counter is reset to 0 after it is used.
                 if (PlayerPrefs.GetInt("Bonus4x") == 5 && castig>0)
@@ -448,19 +444,26 @@ public class WheelRotate : MonoBehaviour
                 VerdeMic = 0;
                 AlbastruMic = 0;
                 GalbenMic = 0;
+                RidicaBanii = false;
             }
 
             // Gems are paid only once the whole-degree angle ends in 6, and ridicaBaniGems makes
-            // sure this happens once per spin.
+            // sure this happens once per spin. The win or lose sound then follows the whole result.
             if ((int)transform.eulerAngles.z % 10 == 6 && ridicaBaniGems)
             {
                 GemsOnWheels();
                 ridicaBaniGems = false;
+
+				if(castig >=0)
+					WinAndLose.clip = Win;
+				else
+					WinAndLose.clip = Lose;
+
+                WinAndLose.Play();
             }
 
 
 
-            RidicaBanii = false;
 
             Rotire = false;
 

@@ -72,10 +72,9 @@ public class TableTests
 		play.player.Tap(928, 675);
 		while (WheelRotate.Rotire)
 			play.player.Frame();
-		int colour = (int)play.Wheel().eulerAngles.z;
 		play.player.Wait(2.5f);
-		int gem = (int)play.Wheel().eulerAngles.z;
-		int paid = (colour >= 106 && colour <= 276 ? 0 : 20) + (gem % 20 == 6 && gem <= 86 ? 25 : 0);
+		int stop = (int)play.Wheel().eulerAngles.z;
+		int paid = (stop >= 106 && stop <= 276 ? 0 : 20) + (stop % 20 == 6 && stop <= 86 ? 25 : 0);
 		Assert.Equal(paid - 15, WheelRotate.castig);
 		Assert.True(play.Shows(paid > 15 ? "WinScreen" : "LoseScreen"));
 		Assert.Equal(85, PlayerPrefs.GetInt("Total"));
@@ -87,6 +86,22 @@ public class TableTests
 		play.player.Tap(928, 675);
 		play.player.Wait(7.5f);
 		Assert.True(play.Shows("Draw!"));
+
+		// A turn that ends between two fields pays the one the wheel settles on: 280 settles on 276, the black.
+		play.player.Wait(3.5f);
+		play.player.Drag(416, 559, 573, 443);
+		play.player.Tap(928, 675);
+		float turned;
+		do
+		{
+			float angle = play.Wheel().eulerAngles.z;
+			play.player.Frame();
+			turned = (play.Wheel().eulerAngles.z - angle + 360) % 360;
+		} while (turned > 0.2f);
+		play.Wheel().eulerAngles = new Vector3(0, 0, 280.5f);
+		play.player.Wait(2.5f);
+		Assert.Equal(276, (int)play.Wheel().eulerAngles.z);
+		Assert.Equal(-5, WheelRotate.castig);
 	}
 
 	[Fact]
@@ -100,6 +115,7 @@ public class TableTests
 		play.Round(326);
 		Assert.Equal(105, WheelRotate.SumaUser);
 		play.Wheel().eulerAngles = new Vector3(0, 0, 326);
+		play.player.Drag(523, 559, 717, 443);
 		play.player.Tap(699, 708);
 		Assert.True(WheelRotate.Rotire);
 		Assert.Equal(100, PlayerPrefs.GetInt("Total"));
