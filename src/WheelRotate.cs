@@ -120,11 +120,12 @@ public class WheelRotate : MonoBehaviour
 		// The layout is authored for 960×640. X and Y scale every rectangle to the real screen.
 		X = Screen.width/960f;
 		Y = Screen.height/640f;
-        // When the "TotalCoins" key is missing or below 9, the balance is seeded with 100. Setting
-        // the key to 10 afterwards means the seed happens only on the first run.
+        // When the "TotalCoins" key is missing or below 9, 100 coins are added to the balance, so
+        // coins bought before are kept. Setting the key to 10 afterwards means the seed happens
+        // only on the first run.
         if (PlayerPrefs.GetInt("TotalCoins") < 9)
         {
-            PlayerPrefs.SetInt("Total", 100);
+            PlayerPrefs.SetInt("Total", PlayerPrefs.GetInt("Total") + 100);
         }
         SumaUser = PlayerPrefs.GetInt("Total");
 

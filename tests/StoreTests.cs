@@ -18,6 +18,9 @@ public class StoreTests
 		play.player.Tap(525, 90);
 		Assert.Contains("billing consume 1000coins", play.Printed());
 		Assert.Equal(1000, PlayerPrefs.GetInt("Total"));
+		play.player.Tap(525, 715);
+		play.player.Tap(200, 350);
+		Assert.Equal(1100, WheelRotate.SumaUser);
 	}
 
 	[Fact]
