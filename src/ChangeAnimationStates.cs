@@ -44,6 +44,6 @@ public class ChangeAnimationStates : MonoBehaviour
 	void OnGUI()
 	{
 	  GUI.depth=-1;
-      GUI.DrawTexture   (new Rect(X*700,Y*80, X*250.0f, Y*650.0f), Women as Texture);
+      GUI.DrawTexture   (new Rect(X*700,Y*80, X*250.0f, Y*650.0f), Women);
 	}
 }

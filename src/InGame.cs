@@ -122,9 +122,9 @@ InGame.Pause=false;
 	ShowCastig=true;
 	GUI.Label   (new Rect(X*0,Y*0,Screen.width, Screen.height), string.Empty);
     GUI.depth=-10000;
-	GUI.DrawTexture   (new Rect(X*250,Y*0, Screen.width*0.5f, Screen.height*0.6f), WinScreen as Texture);
-	GUI.DrawTexture   (new Rect(X*300,Y*460, Screen.width*0.4f, Screen.height*0.3f), BanutiWin as Texture);
-	GUI.DrawTexture   (new Rect(0,Y*600, Screen.width, Screen.height*0.17f), BaraJos as Texture);
+	GUI.DrawTexture   (new Rect(X*250,Y*0, Screen.width*0.5f, Screen.height*0.6f), WinScreen);
+	GUI.DrawTexture   (new Rect(X*300,Y*460, Screen.width*0.4f, Screen.height*0.3f), BanutiWin);
+	GUI.DrawTexture   (new Rect(0,Y*600, Screen.width, Screen.height*0.17f), BaraJos);
 		
 	}
 
@@ -132,8 +132,8 @@ InGame.Pause=false;
 	{
 	ShowCastig=true;
     GUI.depth=-10000;
-	GUI.DrawTexture   (new Rect(X*140,Y*-50, Screen.width*0.7f, Screen.height*0.7f), LoseScreen as Texture);
-	GUI.DrawTexture   (new Rect(0,Y*600, Screen.width, Screen.height*0.17f), BaraJos as Texture);
+	GUI.DrawTexture   (new Rect(X*140,Y*-50, Screen.width*0.7f, Screen.height*0.7f), LoseScreen);
+	GUI.DrawTexture   (new Rect(0,Y*600, Screen.width, Screen.height*0.17f), BaraJos);
 
 
 	}
@@ -175,8 +175,8 @@ if (PlayerPrefs.GetInt("Total")==0 &&WheelRotate.SumaUser==0&&  !WheelRotate.Zoo
 	if (WheelRotate.ZoomEffect==false)
 	{
 	
-	GUI.DrawTexture   (new Rect(X*300,Y*50, X*700.0f, Y*600.0f), betTable as Texture);
-	GUI.DrawTexture   (new Rect(0,Y*655, Screen.width, Y*100), GameBar as Texture);
+	GUI.DrawTexture   (new Rect(X*300,Y*50, X*700.0f, Y*600.0f), betTable);
+	GUI.DrawTexture   (new Rect(0,Y*655, Screen.width, Y*100), GameBar);
 					
     }
 
@@ -209,7 +209,7 @@ if (PlayerPrefs.GetInt("Total")==0 &&WheelRotate.SumaUser==0&&  !WheelRotate.Zoo
 	
 	if (WheelRotate.NePariat && Time.time<WheelRotate.TimpPlaceBets+2.0f)
 	{
-	GUI.DrawTexture   (new Rect(X*200.0f,Y*250.0f ,X*700.0f, Y*100.0f), BetText as Texture);
+	GUI.DrawTexture   (new Rect(X*200.0f,Y*250.0f ,X*700.0f, Y*100.0f), BetText);
 	}
 	GUI.depth=-99;
 	}

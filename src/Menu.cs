@@ -78,11 +78,11 @@ private bool ShowLoading;
 	  }
 	  
 	  
-		    GUI.DrawTexture    (new Rect(0,0, Screen.width*0.21f, Screen.height*0.32f), Logo as Texture);
+		    GUI.DrawTexture    (new Rect(0,0, Screen.width*0.21f, Screen.height*0.32f), Logo);
 		
 		if (ShowLoading)
 		{
-		  GUI.DrawTexture    (new Rect(0,0, Screen.width, Screen.height), LoadingScreen as Texture);
+		  GUI.DrawTexture    (new Rect(0,0, Screen.width, Screen.height), LoadingScreen);
 		}
 	  
 	}
