@@ -475,7 +475,7 @@ public class WheelRotate : MonoBehaviour
 
 		if(!ZoomEffect && !InGame.Pause)
 		{
-            Rect im4 = new Rect(X * 295, Y * 430, X * 90, X * 90);
+            Rect im5 = new Rect(X * 295, Y * 430, X * 90, X * 90);
             Rect im10 = new Rect(X * 395, Y * 430, X * 90, X * 90);
             Rect im25 = new Rect(X * 495, Y * 430, X * 90, X * 90);
             Rect im50 = new Rect(X * 595, Y * 430, X * 90, X * 90);
@@ -484,7 +484,7 @@ public class WheelRotate : MonoBehaviour
 			// A chip is picked by tapping it, or by the pointer lying inside the larger im
 			// rectangle shifted by X*30. This lets a touch slightly off the chip still select it.
 			if(GUI.Button(new Rect(X*355, Y*435, X*70, X*70),Chip5,GUIStyle.none)||
-				im4.Contains(new Vector2(Input.mousePosition.x - X*30,Screen.height -Input.mousePosition.y)))
+				im5.Contains(new Vector2(Input.mousePosition.x - X*30,Screen.height -Input.mousePosition.y)))
 			{
 				InHand = 5;
 			}
@@ -547,9 +547,9 @@ public class WheelRotate : MonoBehaviour
 
 			Rect BetCaine =new Rect(X*615,Y*330,X*115,Y*78);
 
-			Rect BetVerdeMic =new Rect(X*370,Y*245,X*90,Y*70);
+			Rect BetRosuMic =new Rect(X*370,Y*245,X*90,Y*70);
 
-            Rect BetRosuMic = new Rect(X * 500, Y * 245, X * 90, Y * 70);
+            Rect BetVerdeMic = new Rect(X * 500, Y * 245, X * 90, Y * 70);
 
             Rect BetAlbastruMic = new Rect(X * 625, Y * 245, X * 90, Y * 70);
 
@@ -600,9 +600,7 @@ public class WheelRotate : MonoBehaviour
 			if(!betPlaced && Input.GetTouch (0).phase == TouchPhase.Ended)
 			{
 
-				// The field named VerdeMic credits RosuMic, and the next one does the reverse. The
-				// labels below follow the credited variable.
-				if(BetVerdeMic.Contains(new Vector2(Input.mousePosition.x,Screen.height - Input.mousePosition.y)) && CanBet)
+				if(BetRosuMic.Contains(new Vector2(Input.mousePosition.x,Screen.height - Input.mousePosition.y)) && CanBet)
 				{
 					RosuMic += InHand;
 					SumaUser -= InHand;
@@ -616,7 +614,7 @@ public class WheelRotate : MonoBehaviour
             if (!betPlaced && Input.GetTouch(0).phase == TouchPhase.Ended)
 			{
 
-                if (BetRosuMic.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && CanBet)
+                if (BetVerdeMic.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && CanBet)
 				{
                     VerdeMic += InHand;
 					SumaUser -= InHand;
